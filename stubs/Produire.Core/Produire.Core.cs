@@ -61,15 +61,7 @@ namespace Produire.TypeModel
 		internal System.Collections.Generic.List<string> FileNames = new System.Collections.Generic.List<string>();
 		public static System.Collections.Generic.Dictionary<string, System.Reflection.Assembly> GetResourceAssemblies(System.Collections.Generic.Dictionary<string, System.Reflection.Assembly> list)
 		{
-			System.Collections.Generic.Dictionary<string, System.Reflection.Assembly> result = new System.Collections.Generic.Dictionary<string, System.Reflection.Assembly>(new SimpleNameComparer());
-			foreach (System.Collections.Generic.KeyValuePair<string, System.Reflection.Assembly> pair in list)
-			{
-				if (pair.Value != null || !result.ContainsKey(pair.Key))
-				{
-					result[pair.Key] = pair.Value;
-				}
-			}
-			return result;
+			return new System.Collections.Generic.Dictionary<string, System.Reflection.Assembly>(list, new SimpleNameComparer());
 		}
 		public static void LoadBaseLibrary()
 		{
