@@ -57,9 +57,9 @@ internal partial class MainClass
 		System.AppDomain.CurrentDomain.AssemblyResolve += new System.ResolveEventHandler(MainClass.Resolve);
 	}
 	[System.STAThread]
-	public static void Main(string[] a)
+	public static void Main(string[] args)
 	{
 		MainClass mainClass = new MainClass();
-		mainClass.RunCode(a);
+		mainClass.RunCode(args);
 	}
 }
