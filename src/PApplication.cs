@@ -59,7 +59,6 @@ internal partial class MainClass
 	[System.STAThread]
 	public static void Main(string[] args)
 	{
-		MainClass mainClass = new MainClass();
-		mainClass.RunCode(args);
+		new MainClass().RunCode(args);
 	}
 }
